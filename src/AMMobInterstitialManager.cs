@@ -133,7 +133,7 @@ public class AMMobInterstitialManager : MonoBehaviour
         {
             // The object is built only to reach a static method, so the Java class needs a public
             // no-argument constructor or the call throws and is only logged.
-            AndroidJavaObject jo = new AndroidJavaObject("com.am.events.Event");
+            using AndroidJavaObject jo = new AndroidJavaObject("com.am.events.Event");
             jo.CallStatic(eventName);
         }
         catch (Exception e)
@@ -153,7 +153,7 @@ public class AMMobInterstitialManager : MonoBehaviour
         bool result = false;
         try
         {
-            AndroidJavaObject jo = new AndroidJavaObject("com.am.events.Event");
+            using AndroidJavaObject jo = new AndroidJavaObject("com.am.events.Event");
             result = jo.CallStatic<bool>(eventName);
         }
         catch (Exception e)
@@ -174,7 +174,7 @@ public class AMMobInterstitialManager : MonoBehaviour
         int result = 0;
         try
         {
-            AndroidJavaObject jo = new AndroidJavaObject("com.am.events.Event");
+            using AndroidJavaObject jo = new AndroidJavaObject("com.am.events.Event");
             result = jo.CallStatic<int>(eventName);
         }
         catch (Exception e)

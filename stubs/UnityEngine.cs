@@ -53,7 +53,7 @@ namespace UnityEngine
     /// <summary>
     /// Reaches a class by its full name through reflection, as JNI does on Android.
     /// </summary>
-    public class AndroidJavaObject
+    public class AndroidJavaObject : IDisposable
     {
         private readonly Type type;
 
@@ -73,6 +73,11 @@ namespace UnityEngine
             var method = type.GetMethod(methodName, BindingFlags.Public | BindingFlags.Static);
             if (method == null) throw new MissingMethodException(type.FullName, methodName);
             return (T)method.Invoke(null, null);
+        }
+
+        /// <summary>Holds no native reference, so there is nothing to release.</summary>
+        public void Dispose()
+        {
         }
     }
 }
