@@ -64,7 +64,6 @@ public class AMMobInterstitialManager : MonoBehaviour
 
     private void onOrientationChanged()
     {
-        var orientation = Screen.orientation.ToString();
     }
     #endregion
 
